@@ -87,6 +87,7 @@ namespace PDFMerger
             this.lstFiles.TabIndex = 1;
             this.lstFiles.UseCompatibleStateImageBehavior = false;
             this.lstFiles.View = System.Windows.Forms.View.Details;
+            this.lstFiles.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.lstFiles_ColumnClick);
             // 
             // colFileName
             // 
@@ -232,7 +233,7 @@ namespace PDFMerger
             this.btnRemoveAll.Name = "btnRemoveAll";
             this.btnRemoveAll.Size = new System.Drawing.Size(112, 28);
             this.btnRemoveAll.TabIndex = 10;
-            this.btnRemoveAll.Text = "Clear Selected";
+            this.btnRemoveAll.Text = "Clear All";
             this.btnRemoveAll.UseVisualStyleBackColor = true;
             this.btnRemoveAll.Click += new System.EventHandler(this.btnRemoveAll_Click);
             // 
@@ -244,7 +245,7 @@ namespace PDFMerger
             this.btnRemoveSelected.Name = "btnRemoveSelected";
             this.btnRemoveSelected.Size = new System.Drawing.Size(112, 28);
             this.btnRemoveSelected.TabIndex = 9;
-            this.btnRemoveSelected.Text = "Clear All";
+            this.btnRemoveSelected.Text = "Clear Selected";
             this.btnRemoveSelected.UseVisualStyleBackColor = true;
             this.btnRemoveSelected.Click += new System.EventHandler(this.btnRemoveSelected_Click);
             // 
@@ -306,6 +307,7 @@ namespace PDFMerger
             this.btnStopMerging.TabIndex = 4;
             this.btnStopMerging.Text = "Stop";
             this.btnStopMerging.UseVisualStyleBackColor = true;
+            this.btnStopMerging.Click += new System.EventHandler(this.btnStopMerging_Click);
             // 
             // btnMergeFile
             // 

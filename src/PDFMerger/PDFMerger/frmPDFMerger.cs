@@ -269,6 +269,21 @@ namespace PDFMerger
             }
         }
 
+        private void btnStopMerging_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (merge != null && merge.Stop())
+                {
+                    DisplayStatusMessage("Merging has been stopped!");
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
         private void btnSettings_Click(object sender, EventArgs e)
         {
             OpenSettingWindow();
@@ -327,7 +342,7 @@ namespace PDFMerger
                         bar.Value = 0;
                         bar.MarqueeAnimationSpeed = 100;
 
-                        lstFiles.AddEmbeddedControl(bar, 3, i); 
+                        lstFiles.AddEmbeddedControl(bar, 3, item.Index); 
                     }
                 }
             }

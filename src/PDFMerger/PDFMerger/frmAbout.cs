@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace PDFMerger
+{
+    public partial class frmAbout : Form
+    {
+        #region Constructor
+
+        public frmAbout()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+    }
+}
