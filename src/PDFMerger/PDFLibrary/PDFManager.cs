@@ -23,9 +23,13 @@ namespace PDFLibrary
 
         #endregion
 
-        #region Private Members
+        #region Delegates
 
         public delegate void NotifyProgress(int TotalFiles, int ProcessFileIndex, int TotalPages, int PageIndex);
+
+        #endregion
+
+        #region Private Members
 
         private Form _owner;
         private NotifyProgress _progress;
