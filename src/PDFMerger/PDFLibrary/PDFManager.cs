@@ -63,6 +63,10 @@ namespace PDFLibrary
         {
             string[] files = _files.ToArray();
             _files.Clear();
+            if (_running)
+            {
+                return; // The running merge keeps its state and its file to itself
+            }
             _stopped = false;
             _running = true;
             Thread thread = new Thread(() => Merge(files));
@@ -115,6 +119,7 @@ namespace PDFLibrary
                         if (PageIndex == TotalPages)
                         {
                             document.Close();
+                            output.Close();
                         }
                         // Reported on the owner's thread, where Stop is called: no progress follows a Stop.
                         _owner.Invoke(new MethodInvoker(() =>

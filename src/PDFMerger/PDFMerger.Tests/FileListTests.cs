@@ -64,18 +64,20 @@ namespace PDFMerger.Tests
         {
             using (MergerWindow window = new MergerWindow())
             {
-                string a = window.Pdf("a.pdf", 1), b = window.Pdf("b.pdf", 1), c = window.Pdf("c.pdf", 1);
-                window.Select(a, b, c);
+                string a = window.Pdf("a.pdf", 1), b = window.Pdf("b.pdf", 1), c = window.Pdf("c.pdf", 1), d = window.Pdf("d.pdf", 1);
+                window.Select(a, b, c, d);
                 Assert.Equal(": Please select any file to move", Ui.Message(() => Ui.Click(window.Form, "btnMoveDown")));
 
                 window.List.Items[0].Selected = true;
+                window.List.Items[0].Checked = true;
                 Ui.Click(window.Form, "btnMoveDown");
-                Assert.Equal(new[] { b, a, c }, window.Files);
+                Assert.Equal(new[] { b, a, c, d }, window.Files);
                 Ui.Click(window.Form, "btnMoveLast");
-                Assert.Equal(new[] { b, c, a }, window.Files);
+                Assert.Equal(new[] { b, c, d, a }, window.Files);
+                Assert.Equal(new[] { a }, window.List.CheckedItems.Cast<ListViewItem>().Select(item => item.Text));
                 Ui.Click(window.Form, "btnMoveUp");
                 Ui.Click(window.Form, "btnMoveFirst");
-                Assert.Equal(new[] { a, b, c }, window.Files);
+                Assert.Equal(new[] { a, b, c, d }, window.Files);
             }
         }
 

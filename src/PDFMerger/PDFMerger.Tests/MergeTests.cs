@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using iTextSharp.text.pdf;
 using Xunit;
 
@@ -24,6 +25,14 @@ namespace PDFMerger.Tests
                 Assert.Equal("100%", window.TotalBar.Text);
                 Assert.Equal("Click to open '" + merged + "'", window.Status.Items[0].Text);
                 Assert.Empty(window.Files);
+                // Nothing holds the merged file open.
+                new FileStream(merged, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+
+                // The next merge, a second later, keeps the first merged file.
+                System.Threading.Thread.Sleep(1000);
+                window.Select(window.Pdf("d.pdf", 1));
+                window.Merge();
+                Assert.Equal(2, window.Merged.Length);
             }
         }
 
@@ -58,7 +67,14 @@ namespace PDFMerger.Tests
                 Assert.Equal("Merging has been stopped!", window.Status.Items[0].Text);
                 Assert.Single(window.Files);
 
-                window.Merge();
+                // A second Merge during a merge is ignored and the first still ends in a whole file; error boxes are closed so that a fault fails, not waits.
+                using (Timer closeBoxes = new Timer { Interval = 50, Enabled = true })
+                {
+                    closeBoxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+                    Ui.Click(window.Form, "btnMergeFile");
+                    Ui.Pump(() => window.Bar(0).Value != stoppedAt);
+                    window.Merge();
+                }
                 Assert.Equal(1000, new PdfReader(window.Merged.Single()).NumberOfPages);
             }
         }

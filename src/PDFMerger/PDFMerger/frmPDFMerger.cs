@@ -235,7 +235,7 @@ namespace PDFMerger
                     string FilesLocation = _setting.Read("Merege PDF Location", "PDFLocation");
                     string directoryPath = "";
 
-                    string filename = string.Format("{0:dd-MMM-yy HH mm}.pdf", DateTime.Now);
+                    string filename = string.Format("{0:dd-MMM-yy HH mm ss}.pdf", DateTime.Now);
 
                     if (FilesLocation != null && FilesLocation != "")
                     {
@@ -399,16 +399,24 @@ namespace PDFMerger
                             break;
                     }
 
-                    for (int i = 0; i < lv.Items[ord].SubItems.Count; i++)
+                    int step = swap > ord ? 1 : -1; //Move row by row, so First and Last keep the other files in order
+                    for (int row = ord; row != swap; row += step)
                     {
-                        temp = lv.Items[swap].SubItems[i].Text;
-                        //Down -> Up                        
-                        lv.Items[swap].SubItems[i].Text = lv.Items[ord].SubItems[i].Text;
-                        //Up -> Down
-                        lv.Items[ord].SubItems[i].Text = temp;
+                        for (int i = 0; i < lv.Items[row].SubItems.Count; i++)
+                        {
+                            temp = lv.Items[row + step].SubItems[i].Text;
+                            //Down -> Up                        
+                            lv.Items[row + step].SubItems[i].Text = lv.Items[row].SubItems[i].Text;
+                            //Up -> Down
+                            lv.Items[row].SubItems[i].Text = temp;
+                        }
+                        bool check = lv.Items[row + step].Checked; //The check goes with its file
+                        lv.Items[row + step].Checked = lv.Items[row].Checked;
+                        lv.Items[row].Checked = check;
                     }
 
 
+                    lv.Items[ord].Selected = false;
                     lv.Items[swap].Selected = true;
                     lv.Refresh();
                     lv.Focus();
