@@ -133,9 +133,8 @@ namespace PDFMerger
             ClearList();
             DisplayStatusMessage("Remove all files from list successfully!");
 
-            ProgressStripItem progressBar = (ProgressStripItem)tsStatus.Items[1];
-            progressBar.TextProgressBar.Value = 0;
-            progressBar.TextProgressBar.Text = string.Format("{0:00}%", 0);
+            tsProgress.TextProgressBar.Value = 0;
+            tsProgress.TextProgressBar.Text = string.Format("{0:00}%", 0);
         }
 
         private void btnSelectFiles_Click(object sender, EventArgs e)
@@ -144,9 +143,8 @@ namespace PDFMerger
             {
                 DisplayStatusMessage("Please select files to merger into single file.");
                 
-                ProgressStripItem progressBar = (ProgressStripItem)tsStatus.Items[1];
-                progressBar.TextProgressBar.Value = 0;
-                progressBar.TextProgressBar.Text = "";
+                tsProgress.TextProgressBar.Value = 0;
+                tsProgress.TextProgressBar.Text = "";
 
                 OpenFileDialog openFile = new OpenFileDialog();
                 openFile.Multiselect = true;
@@ -462,9 +460,8 @@ namespace PDFMerger
                             #region tottal progress bar
 
                             int progress = (merge.PageIndex * 100) / merge.TotalPages;
-                            ProgressStripItem progressBar = (ProgressStripItem)tsStatus.Items[1];
-                            progressBar.TextProgressBar.Value = progress;
-                            progressBar.TextProgressBar.Text = string.Format("{0:00}%", progress);
+                            tsProgress.TextProgressBar.Value = progress;
+                            tsProgress.TextProgressBar.Text = string.Format("{0:00}%", progress);
 
                             #endregion
 
@@ -488,7 +485,7 @@ namespace PDFMerger
                 }
                 else
                 {
-                    ((ProgressStripItem)tsStatus.Items[1]).TextProgressBar.Text = string.Format("{0:00}%", 0);
+                    tsProgress.TextProgressBar.Text = string.Format("{0:00}%", 0);
 
                     DisplayStatusMessage(string.Format("File {0:00} of {1:00}, Page {2:00} of {3:00}", 0, 0, 0, 0));
                 }
