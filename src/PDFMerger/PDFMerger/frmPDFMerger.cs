@@ -438,49 +438,45 @@ namespace PDFMerger
 
         void DelegateProgress(int TotalFiles, int ProcessFileIndex, int TotalPages, int PageIndex)
         {
-            MethodInvoker methodDelegate = null;
             try
             {
                 if (merge != null && merge.TotalPages > 0)
                 {
-                    if (methodDelegate == null)
+                    MethodInvoker methodDelegate = () =>
                     {
-                        methodDelegate = () =>
+                        #region individual progress bar
+
+                        int indiProgress = (merge.ProcessFilePageIndex * 100) / merge.ProcessFilePages;
+
+
+                        TextProgressBar bar = (TextProgressBar)lstFiles.GetEmbeddedControl(3, merge.ProcessFileIndex - 1);
+                        bar.Text = string.Format("{0:00} %", indiProgress);
+                        bar.Value = indiProgress;
+                        #endregion
+
+                        #region tottal progress bar
+
+                        int progress = (merge.PageIndex * 100) / merge.TotalPages;
+                        tsProgress.TextProgressBar.Value = progress;
+                        tsProgress.TextProgressBar.Text = string.Format("{0:00}%", progress);
+
+                        #endregion
+
+                        DisplayStatusMessage(string.Format("File Name:{0}, File {1:00} of {2:00}, Page {3:00} of {4:00}", Path.GetFileName(merge.ProcessFileName),
+                                         merge.ProcessFileIndex, merge.TotalFiles, merge.ProcessFilePageIndex, merge.ProcessFilePages));
+
+                        if (progress >= 100)
                         {
-                            #region individual progress bar
-
-                            int indiProgress = (merge.ProcessFilePageIndex * 100) / merge.ProcessFilePages;
-
-
-                            TextProgressBar bar = (TextProgressBar)lstFiles.GetEmbeddedControl(3, merge.ProcessFileIndex - 1);
-                            bar.Text = string.Format("{0:00} %", indiProgress);
-                            bar.Value = indiProgress;
-                            #endregion
-
-                            #region tottal progress bar
-
-                            int progress = (merge.PageIndex * 100) / merge.TotalPages;
-                            tsProgress.TextProgressBar.Value = progress;
-                            tsProgress.TextProgressBar.Text = string.Format("{0:00}%", progress);
-
-                            #endregion
-
-                            DisplayStatusMessage(string.Format("File Name:{0}, File {1:00} of {2:00}, Page {3:00} of {4:00}", Path.GetFileName(merge.ProcessFileName),
-                                             merge.ProcessFileIndex, merge.TotalFiles, merge.ProcessFilePageIndex, merge.ProcessFilePages));
-
-                            if (progress >= 100)
+                            generatedFile = merge.DestinationFile;
+                            DisplayStatusMessage(string.Format("File merged successfully at {0}", merge.DestinationFile));
+                            for (int i = 0; i < lstFiles.Items.Count; i++)
                             {
-                                generatedFile = merge.DestinationFile;
-                                DisplayStatusMessage(string.Format("File merged successfully at {0}", merge.DestinationFile));
-                                for (int i = 0; i < lstFiles.Items.Count; i++)
-                                {
-                                    lstFiles.RemoveEmbeddedControl(lstFiles.GetEmbeddedControl(3, i));
-                                }
-                                ClearList();
-                                merge = null;
+                                lstFiles.RemoveEmbeddedControl(lstFiles.GetEmbeddedControl(3, i));
                             }
-                        };
-                    }
+                            ClearList();
+                            merge = null;
+                        }
+                    };
                     this.Invoke(methodDelegate);
                 }
                 else
