@@ -153,8 +153,8 @@ namespace PDFMerger
                 if (openFile.ShowDialog() == DialogResult.OK)
                 {
                     dtFiles.Rows.Clear();
-                    string[] Images = openFile.FileNames;
-                    foreach (string s in Images)
+                    string[] fileNames = openFile.FileNames;
+                    foreach (string s in fileNames)
                     {
                         DataRow drFileList = dtFiles.NewRow();
                         FileInfo info = new FileInfo(s);
